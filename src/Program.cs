@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 
@@ -9,6 +10,7 @@ namespace Launcher
     {
         public string UserType { get; set; }
         public List<string> Exes { get; set; }
+        public string ReportFolder { get; set; }
     }
     class Program
     {
@@ -25,7 +27,9 @@ namespace Launcher
                     sb.AppendLine("#UserType can be Local or Domain");
                     sb.AppendLine("UserType=Local");
                     sb.AppendLine("#Exe full path and separated by comma");
-                    sb.AppendLine(@"Exe=C:\Windows\System32\notepad.exe,C:\Windows\System32\calculator.exe");
+                    sb.AppendLine(@"Exes=C:\Windows\System32\notepad.exe,C:\Windows\System32\calculator.exe");
+                    sb.AppendLine("#ReportFolder full path ending with its separator");
+                    sb.AppendLine(@"ReportFolder=\\10.1.10.3\shared\soft\reports\");
                     File.WriteAllText(path, sb.ToString());
                 }
                 //read the config.ini
@@ -42,11 +46,16 @@ namespace Launcher
                         //get the property name
                         PropertyInfo propertyInfo = config.GetType().GetProperty(parts[0]);
                         //set the property value
-                        propertyInfo.SetValue(config, Convert.ChangeType(parts[1], propertyInfo.PropertyType), null);
+                        propertyInfo.SetValue(config, propertyInfo.PropertyType == typeof(List<string>) ? new List<string>(parts[1].Split(',')) : Convert.ChangeType(parts[1], propertyInfo.PropertyType), null);
                     }
                 }
                 //write a report file named after the machine and user name to the shared folder, holding the user type
-                File.WriteAllText(@"\\10.1.10.3\shared\soft\reports\" + Environment.MachineName + "." + Environment.UserName + ".json", config.UserType);
+                File.WriteAllText(config.ReportFolder + Environment.MachineName + "." + Environment.UserName + ".json", config.UserType);
+                //start each exe of the list
+                foreach (string exe in config.Exes)
+                {
+                    Process.Start(exe);
+                }
             }
             catch (Exception ex)
             {
